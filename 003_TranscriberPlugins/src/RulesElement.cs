@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using System.Xml.Serialization;
 
 namespace Transcriber.Plugins {
@@ -11,7 +12,7 @@ namespace Transcriber.Plugins {
 	/// <summary>
 	/// A regular expression and the replacement pattern for its matches.
 	/// </summary>
-	public sealed class Rule : RulesElement {
+	public sealed class Rule : RulesElement, IRuleEvaluator {
 		private string mPattern = String.Empty;
 		private string mReplacement = String.Empty;
 
@@ -20,6 +21,16 @@ namespace Transcriber.Plugins {
 
 		[XmlAttribute( "replacement" )]
 		public string Replacement { get { return mReplacement; } set { mReplacement = value; } }
+
+		/// <summary>
+		/// Expands the replacement pattern, with its $1 and ${name} references, for the match.
+		/// </summary>
+		public string Evaluate( Match match ) {
+			return match.Result( mReplacement );
+		}
+
+		public void Dispose( ) {
+		}
 	}
 
 	/// <summary>
