@@ -140,17 +140,30 @@ namespace Transcriber
 
     private void btnSourceNew_Click(object sender, EventArgs e)
     {
-      NewSource();
+      try
+      {
+        NewSource();
+      }
+      catch(AbortOperationException)
+      {
+      }
     }
 
     /// <summary>
     /// NewSource runs first so unsaved changes are offered for saving before the box is cleared and
-    /// reloaded. Cancel there throws AbortOperationException before OpenSource runs.
+    /// reloaded; it drops the pane's file, so OpenSource asks which file to read. Cancel there
+    /// throws AbortOperationException before OpenSource runs, and the handler ends quietly.
     /// </summary>
     private void btnSourceOpen_Click(object sender, EventArgs e)
     {
-      NewSource();
-      OpenSource();
+      try
+      {
+        NewSource();
+        OpenSource();
+      }
+      catch(AbortOperationException)
+      {
+      }
     }
 
     private void btnSourceSave_Click(object sender, EventArgs e)
@@ -180,6 +193,7 @@ namespace Transcriber
 
     /// <summary>
     /// Any answer other than Cancel or No saves first. If that save throws, the box is not cleared.
+    /// The pane then has no file, so the next Save asks for a name.
     /// </summary>
     private void NewSource()
     {
@@ -200,6 +214,7 @@ namespace Transcriber
       }
 
       this.rtSource.Clear();
+      this.sourceFile = null;
     }
 
     private void OpenSource()
@@ -312,7 +327,13 @@ namespace Transcriber
 
     private void btnDestinationNew_Click(object sender, EventArgs e)
     {
-      NewDestination();
+      try
+      {
+        NewDestination();
+      }
+      catch(AbortOperationException)
+      {
+      }
     }
 
     private void NewDestination()
@@ -334,12 +355,19 @@ namespace Transcriber
       }
 
       this.rtDestination.Clear();
+      this.destinationFile = null;
     }
 
     private void btnDestinationOpen_Click(object sender, EventArgs e)
     {
-      NewDestination();
-      OpenDestination();
+      try
+      {
+        NewDestination();
+        OpenDestination();
+      }
+      catch(AbortOperationException)
+      {
+      }
     }
 
     private void OpenDestination()
@@ -359,9 +387,10 @@ namespace Transcriber
     }
 
     /// <summary>
-    /// The dialog appears only when no file is associated with the pane yet; otherwise that same
-    /// file is read again. A file that no longer exists aborts without a message. Cancel throws
-    /// AbortOperationException, which callers treat as a quiet abort.
+    /// The dialog appears when no file is associated with the pane, as after New, which Open runs
+    /// first. A file that no longer exists aborts without a message. Cancel throws
+    /// AbortOperationException, which callers treat as a quiet abort. A name not ending in .rtf is
+    /// read as the Unicode plain text that SaveRichTextBoxToFile writes for it.
     /// </summary>
     private FileInfo LoadFile(FileInfo fileInfo, string title, RichTextBox richTextBox)
     {
@@ -386,7 +415,14 @@ namespace Transcriber
         throw new AbortOperationException();
       }
 
-      richTextBox.LoadFile(fileInfo.FullName);
+      if(fileInfo.FullName.ToLower().EndsWith(".rtf"))
+      {
+        richTextBox.LoadFile(fileInfo.FullName);
+      }
+      else
+      {
+        richTextBox.Text = File.ReadAllText(fileInfo.FullName, System.Text.Encoding.Unicode);
+      }
 
       return fileInfo;
     }

@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Transcriber.Api.Properties;
@@ -28,6 +31,69 @@ namespace Transcriber.Tests
     internal static T Get<T>(frmTranscriber form, string name)
     {
       return (T)typeof(frmTranscriber).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    }
+
+    /// <summary>
+    /// Answers the dialogs that the program shows next, in order, by clicking the button of each
+    /// given text. A dialog with no such button is closed and counted in Unanswered.
+    /// </summary>
+    internal sealed class DialogAnswers : IDisposable
+    {
+      private readonly Queue<string> answers;
+      private readonly Timer timer = new Timer();
+      private int misses;
+      public int Unanswered;
+
+      public DialogAnswers(params string[] answers)
+      {
+        this.answers = new Queue<string>(answers);
+        this.timer.Interval = 100;
+        this.timer.Tick += Answer;
+        this.timer.Start();
+      }
+
+      private void Answer(object sender, EventArgs e)
+      {
+        foreach(Form form in new List<Form>(Application.OpenForms.Cast<Form>()))
+        {
+          if(!form.Modal)
+          {
+            continue;
+          }
+          // A dialog may be listed before its buttons are made, so a missing button is looked
+          // for again on the next ticks before the dialog counts as unanswered.
+          Button button = (0 < this.answers.Count) ? Find(form, this.answers.Peek()) : null;
+          if(null != button)
+          {
+            this.answers.Dequeue();
+            this.misses = 0;
+            button.PerformClick();
+          }
+          else if(20 < ++this.misses)
+          {
+            this.Unanswered++;
+            form.Close();
+          }
+        }
+      }
+
+      private static Button Find(Control parent, string text)
+      {
+        foreach(Control control in parent.Controls)
+        {
+          Button found = (control is Button && control.Text == text) ? (Button)control : Find(control, text);
+          if(null != found)
+          {
+            return found;
+          }
+        }
+        return null;
+      }
+
+      public void Dispose()
+      {
+        this.timer.Dispose();
+      }
     }
 
     [Fact]
