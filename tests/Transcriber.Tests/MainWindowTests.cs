@@ -127,5 +127,24 @@ namespace Transcriber.Tests
         form.Close();
       }
     }
+
+    [Fact]
+    public void UserGuideIsFoundBesideTheProgram()
+    {
+      using(frmTranscriber form = ShowMainWindow())
+      using(DialogAnswers answers = new DialogAnswers())
+      {
+        try
+        {
+          Get<ToolStripMenuItem>(form, "contentsToolStripMenuItem").PerformClick();
+        }
+        catch(System.ComponentModel.Win32Exception)
+        {
+          // Mono 6.8 cannot open a document through the shell.
+        }
+        Assert.Equal(0, answers.Unanswered);
+        form.Close();
+      }
+    }
   }
 }
