@@ -450,13 +450,33 @@ namespace Transcriber
     }
 
     /// <summary>
-    /// The user picks a printer in the print dialog; Cancel prints nothing.
+    /// The user picks a printer in the print dialog; Cancel prints nothing. The pane's text is
+    /// printed in the pane's font, wrapped within the page margins: each page takes the whole lines
+    /// that fit, and the next page goes on from there.
     /// </summary>
     private void Print(RichTextBox richTextBox)
     {
-      using(PrintDocument document = CreatePrintDocument(richTextBox))
+      StringFormat format = new StringFormat(StringFormatFlags.LineLimit);
+      string text = richTextBox.Text;
+      int printed = 0;
+
+      using(PrintDocument document = new PrintDocument())
       using(PrintDialog dialog = new PrintDialog())
       {
+        document.PrintPage += delegate(object sender, PrintPageEventArgs e)
+        {
+          // The page is drawn in points, a unit that Mono's printing places text in as GDI+ does;
+          // the margins come in hundredths of an inch.
+          RectangleF margins = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
+          int characters;
+          int lines;
+
+          e.Graphics.PageUnit = GraphicsUnit.Point;
+          e.Graphics.MeasureString(text.Substring(printed), richTextBox.Font, margins.Size, format, out characters, out lines);
+          e.Graphics.DrawString(text.Substring(printed, characters), richTextBox.Font, Brushes.Black, margins, format);
+          printed += characters;
+          e.HasMorePages = printed < text.Length;
+        };
         dialog.Document = document;
 
         if(DialogResult.OK == dialog.ShowDialog())
@@ -464,37 +484,6 @@ namespace Transcriber
           document.Print();
         }
       }
-    }
-
-    /// <summary>
-    /// The pane's text is printed in the pane's font, wrapped within the page margins. Each page
-    /// takes the whole lines that fit and the next page goes on from there.
-    /// </summary>
-    private static PrintDocument CreatePrintDocument(RichTextBox richTextBox)
-    {
-      PrintDocument document = new PrintDocument();
-      StringFormat format = new StringFormat(StringFormatFlags.LineLimit);
-      string text = richTextBox.Text;
-      Font font = richTextBox.Font;
-      int printed = 0;
-
-      document.BeginPrint += delegate { printed = 0; };
-      document.PrintPage += delegate(object sender, PrintPageEventArgs e)
-      {
-        // The page is drawn in points, a unit that Mono's printing places text in as GDI+ does;
-        // the margins come in hundredths of an inch.
-        RectangleF margins = new RectangleF(e.MarginBounds.X * 0.72f, e.MarginBounds.Y * 0.72f, e.MarginBounds.Width * 0.72f, e.MarginBounds.Height * 0.72f);
-        int characters;
-        int lines;
-
-        e.Graphics.PageUnit = GraphicsUnit.Point;
-        e.Graphics.MeasureString(text.Substring(printed), font, margins.Size, format, out characters, out lines);
-        e.Graphics.DrawString(text.Substring(printed, characters), font, Brushes.Black, margins, format);
-        printed += characters;
-        e.HasMorePages = printed < text.Length;
-      };
-
-      return document;
     }
 
     private void btnDestinationPrint_Click(object sender, EventArgs e)
