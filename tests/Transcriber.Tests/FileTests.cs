@@ -71,7 +71,6 @@ namespace Transcriber.Tests
 
         Assert.Equal("changed", MainWindowTests.Get<RichTextBox>(form, pane).Text);
         Assert.Equal(0, answers.Unanswered);
-        MainWindowTests.Get<RichTextBox>(form, pane).Clear();
       }
     }
 

@@ -28,7 +28,6 @@ namespace Transcriber.Tests
         form.SourceText = string.Join("\n", lines);
         MainWindowTests.Get<ToolStripButton>(form, "btnSourcePrint").PerformClick();
         Assert.Equal(0, answers.Unanswered);
-        MainWindowTests.Get<RichTextBox>(form, "rtSource").Clear();
       }
 
       // The printer's file is whole once its length stays the same for a second.
