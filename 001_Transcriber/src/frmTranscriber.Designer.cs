@@ -133,6 +133,7 @@ namespace Transcriber
       // 
       // rtSource
       // 
+      this.rtSource.AcceptsTab = true;
       this.rtSource.Dock = System.Windows.Forms.DockStyle.Fill;
       this.rtSource.HideSelection = false;
       this.rtSource.Location = new System.Drawing.Point(0, 25);
@@ -321,6 +322,7 @@ namespace Transcriber
       // 
       // rtDestination
       // 
+      this.rtDestination.AcceptsTab = true;
       this.rtDestination.Dock = System.Windows.Forms.DockStyle.Fill;
       this.rtDestination.HideSelection = false;
       this.rtDestination.Location = new System.Drawing.Point(0, 25);
