@@ -31,8 +31,8 @@ namespace Transcriber
     #region ITranscriberApplication Members
 
     /// <summary>
-    /// Plugins reach the panes through these members. Setting Text or Rtf raises TextChanged, so
-    /// the pane is then treated as changed.
+    /// Plugins reach the panes through these members. Setting Text raises TextChanged, so the pane
+    /// is then treated as changed; Mono raises none for Rtf, so the Rtf setters mark it themselves.
     /// </summary>
     public string SourceText
     {
@@ -70,6 +70,7 @@ namespace Transcriber
       set
       {
         this.rtSource.Rtf = value;
+        this.sourceChanged = true;
       }
     }
 
@@ -83,6 +84,7 @@ namespace Transcriber
       set
       {
         this.rtDestination.Rtf = value;
+        this.destinationChanged = true;
       }
     }
 
