@@ -41,6 +41,7 @@ namespace Transcriber.Tests
     public void TranscribeButtonFillsDestinationFromSourceOrItsSelection()
     {
       Settings.Default.SourceText = "AshNazg";
+      Settings.Default.PluginName = "RulesPlugin";
       try
       {
         using(frmTranscriber form = MainWindowTests.ShowMainWindow())
