@@ -253,6 +253,7 @@ namespace Transcriber.Tests
         source.Select(3, 0);
         Press(form, "Tab");
         Assert.Equal("one\t two", source.Text);
+        Assert.True(Get<ToolStripButton>(form, "btnSourceItalic").Checked);
 
         source.Select(source.TextLength, 0);
         Assert.Equal("DejaVu Sans Mono", Get<ToolStripComboBox>(form, "cbSourceFont").SelectedItem);
@@ -294,6 +295,7 @@ namespace Transcriber.Tests
     [Fact]
     public void PluginBesideProgramAddsMenuItemsIsChosenAgainAndIsDisposedOnClose()
     {
+      Settings.Default.PluginName = "RulesPlugin";
       using(frmTranscriber form = ShowMainWindow())
       using(DialogAnswers answers = new DialogAnswers("OK", "No", "No"))
       {
