@@ -100,7 +100,8 @@ namespace Transcriber
     private FileInfo sourceFile;
     private FileInfo destinationFile;
     /// <summary>
-    /// Stays false until Shown, so font events raised while Load fills the combos change nothing.
+    /// Stays false until Shown, and while the font controls show the selection's font, so font
+    /// events raised while Load fills the combos, or while they follow the selection, change nothing.
     /// </summary>
     private bool isInitialized = false;
 
@@ -110,9 +111,10 @@ namespace Transcriber
 
     private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
     {
-      frmAboutTranscriber about = new frmAboutTranscriber();
-
-      about.ShowDialog();
+      using(frmAboutTranscriber about = new frmAboutTranscriber())
+      {
+        about.ShowDialog();
+      }
     }
 
     #endregion
@@ -150,6 +152,10 @@ namespace Transcriber
       catch(AbortOperationException)
       {
       }
+      catch
+      {
+        MessageBox.Show("Error saving file.", "Error");
+      }
     }
 
     /// <summary>
@@ -166,6 +172,10 @@ namespace Transcriber
       }
       catch(AbortOperationException)
       {
+      }
+      catch
+      {
+        MessageBox.Show("Error saving file.", "Error");
       }
     }
 
@@ -337,6 +347,10 @@ namespace Transcriber
       catch(AbortOperationException)
       {
       }
+      catch
+      {
+        MessageBox.Show("Error saving file.", "Error");
+      }
     }
 
     private void NewDestination()
@@ -370,6 +384,10 @@ namespace Transcriber
       }
       catch(AbortOperationException)
       {
+      }
+      catch
+      {
+        MessageBox.Show("Error saving file.", "Error");
       }
     }
 
@@ -560,7 +578,7 @@ namespace Transcriber
           {
             case DialogResult.Cancel:
               e.Cancel = true;
-              break;
+              return;
 
             case DialogResult.Yes:
               this.SaveDestination();
@@ -980,6 +998,10 @@ Ash nazg thrakatulûk agh burzum-ishi krimpatul";
 
     private void UpdateFontControls(Font font, ToolStripComboBox fontList, ToolStripComboBox fontSizeList, ToolStripButton boldButton, ToolStripButton italicButton)
     {
+      bool initialized = this.isInitialized;
+
+      this.isInitialized = false;
+
       // SelectionFont is null when the selection spans several fonts. The combos are cleared and
       // the buttons are shown as indeterminate.
       if(null == font)
@@ -998,6 +1020,8 @@ Ash nazg thrakatulûk agh burzum-ishi krimpatul";
         boldButton.CheckState = ((font.Style & FontStyle.Bold) == 0) ? CheckState.Unchecked : CheckState.Checked;
         italicButton.CheckState = ((font.Style & FontStyle.Italic) == 0) ? CheckState.Unchecked : CheckState.Checked;
       }
+
+      this.isInitialized = initialized;
     }
 
     private void rtDestination_SelectionChanged(object sender, EventArgs e)

@@ -55,21 +55,33 @@ namespace Transcriber.Tests
     }
 
     [Theory]
-    [InlineData("btnSourceNew", "rtSource")]
-    [InlineData("btnSourceOpen", "rtSource")]
-    [InlineData("btnDestinationNew", "rtDestination")]
-    [InlineData("btnDestinationOpen", "rtDestination")]
-    public void CancelOnChangedPaneLeavesItsText(string button, string pane)
+    [InlineData("btnSourceNew", "btnSourceSave", "rtSource")]
+    [InlineData("btnSourceOpen", "btnSourceSave", "rtSource")]
+    [InlineData("btnDestinationNew", "btnDestinationSave", "rtDestination")]
+    [InlineData("btnDestinationOpen", "btnDestinationSave", "rtDestination")]
+    public void CancelOrFailedSaveOnChangedPaneLeavesItsText(string button, string saveButton, string pane)
     {
+      string directory = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+      Directory.CreateDirectory(directory);
       using(frmTranscriber form = MainWindowTests.ShowMainWindow())
-      using(MainWindowTests.DialogAnswers answers = new MainWindowTests.DialogAnswers("Cancel", "Yes", "Cancel"))
+      using(MainWindowTests.DialogAnswers answers = new MainWindowTests.DialogAnswers("Cancel", "Yes", "Cancel", "Save", "Yes", "OK"))
       {
-        MainWindowTests.Get<RichTextBox>(form, pane).Text = "changed";
+        RichTextBox box = MainWindowTests.Get<RichTextBox>(form, pane);
+        box.Text = "changed";
 
         Click(form, button);
         Click(form, button);
+        Assert.Equal("changed", box.Text);
 
-        Assert.Equal("changed", MainWindowTests.Get<RichTextBox>(form, pane).Text);
+        // The pane's file is saved, then its folder goes, so the save that New or Open offers fails.
+        MainWindowTests.Get<SaveFileDialog>(form, "saveFileDialog1").FileName = Path.Combine(directory, "a.txt");
+        Click(form, saveButton);
+        Directory.Delete(directory, true);
+        box.Text = "changed again";
+        Click(form, button);
+
+        Assert.Equal("changed again", box.Text);
+        Assert.Equal("Error", answers.Texts[answers.Texts.Count - 1]);
         Assert.Equal(0, answers.Unanswered);
       }
     }

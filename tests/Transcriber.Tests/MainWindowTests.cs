@@ -255,28 +255,45 @@ namespace Transcriber.Tests
         Assert.Equal("one\t two", source.Text);
         Assert.True(Get<ToolStripButton>(form, "btnSourceItalic").Checked);
 
+        source.Select(0, 3);
+        source.SelectionFont = new Font("DejaVu Serif", 9f);
         source.Select(source.TextLength, 0);
         Assert.Equal("DejaVu Sans Mono", Get<ToolStripComboBox>(form, "cbSourceFont").SelectedItem);
         Assert.Equal(28, Get<ToolStripComboBox>(form, "cbSourceFontSize").SelectedItem);
+        // Showing the font of a selection in a size that is not listed leaves the selection as it
+        // is. (Mono raises SelectionChanged as the start moves, before the new length is set.)
+        source.Select(source.TextLength - 1, 1);
+        source.Select(0, 1);
+        Assert.Equal("DejaVu Serif", Get<ToolStripComboBox>(form, "cbSourceFont").SelectedItem);
+        Assert.Equal(new Font("DejaVu Serif", 9f), source.SelectionFont);
       }
     }
 
     [Fact]
     public void ExitWithChangedPaneStaysOpenOnCancelAndClosesOnNo()
     {
+      Settings.Default.PluginName = "RulesPlugin";
       using(frmTranscriber form = ShowMainWindow())
-      using(DialogAnswers answers = new DialogAnswers("Cancel", "No"))
+      using(DialogAnswers answers = new DialogAnswers("Cancel", "No", "Cancel", "No", "No"))
       {
         ToolStripMenuItem exit = Get<ToolStripMenuItem>(form, "exitToolStripMenuItem");
         form.SourceText = "changed";
+        form.DestinationText = "changed";
 
         exit.PerformClick();
         Assert.True(form.Visible);
         Assert.Equal("changed", form.SourceText);
 
+        // Cancel on the destination prompt keeps the plug-ins too.
+        exit.PerformClick();
+        Assert.True(form.Visible);
+        Get<RichTextBox>(form, "rtDestination").SelectAll();
+        Get<ToolStripButton>(form, "btnTranscribe").PerformClick();
+        Assert.Equal("khanged", form.DestinationText);
+
         exit.PerformClick();
         Assert.False(form.Visible);
-        Assert.Equal(new[] { "Source Changed", "Source Changed" }, answers.Texts);
+        Assert.Equal(new[] { "Source Changed", "Source Changed", "Destination Changed", "Source Changed", "Destination Changed" }, answers.Texts);
       }
     }
 
