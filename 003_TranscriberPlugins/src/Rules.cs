@@ -10,7 +10,7 @@ namespace Transcriber.Plugins {
 	/// </summary>
 	[XmlRoot("rules", Namespace = "http://transcriber.codeplex.com/Rules.xsd")]
 	public sealed class Rules {
-		#region Fields (9)
+		#region Fields (10)
 
 		private bool mCaseSensitive;
 		/// <summary>
@@ -32,6 +32,10 @@ namespace Transcriber.Plugins {
 		/// </summary>
 		private UnmatchedAction mUnmatchedAction = UnmatchedAction.Omit;
 		private bool mDisplayInUserInterface = true;
+		/// <summary>
+		/// The full names of the imported files whose own imports are being loaded, one inside the other.
+		/// </summary>
+		private static HashSet<string> mImporting = new HashSet<string>( );
 
 		#endregion Fields
 
@@ -183,9 +187,17 @@ namespace Transcriber.Plugins {
 			string path = Path.Combine( RulesDirectory.FullName, import.Filename );
 			FileInfo file = new FileInfo( path );
 			// Nested imports are expanded too, because Load runs this import pass on the child
-			// file before its items are copied here.
-			Rules childRules = Load( file );
-			items.AddRange( childRules.Items );
+			// file before its items are copied here. An import of a file whose own imports are still
+			// being loaded would never end, so it is refused.
+			if( !mImporting.Add( file.FullName ) ) {
+				throw new InvalidDataException( "Rules file " + file.Name + " imports itself, directly or through other files." );
+			}
+			try {
+				Rules childRules = Load( file );
+				items.AddRange( childRules.Items );
+			} finally {
+				mImporting.Remove( file.FullName );
+			}
 		}
 
 		/// <summary>
