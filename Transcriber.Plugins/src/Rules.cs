@@ -17,7 +17,7 @@ namespace Transcriber.Plugins {
 		/// Items has no setter, so XmlSerializer adds to this existing list. It must be created
 		/// here, or deserialization has nowhere to put the elements.
 		/// </summary>
-		private List<RulesElement> mRules = new List<RulesElement>( );
+		private List<RulesElement> mItems = new List<RulesElement>( );
 		private string mAuthor = String.Empty;
 		private string mCopyright = String.Empty;
 		private string mLoadedFrom;
@@ -53,10 +53,7 @@ namespace Transcriber.Plugins {
 		/// </summary>
 		public static DirectoryInfo RulesDirectory {
 			get {
-				AppDomain currentDomain = AppDomain.CurrentDomain;
-				AppDomainSetup setupInformation = currentDomain.SetupInformation;
-				string appBase = setupInformation.ApplicationBase;
-				return new DirectoryInfo( Path.Combine( appBase, "Rules" ) );
+				return new DirectoryInfo( Path.Combine( AppDomain.CurrentDomain.SetupInformation.ApplicationBase, "Rules" ) );
 			}
 		}
 
@@ -115,7 +112,7 @@ namespace Transcriber.Plugins {
 		/// </summary>
 		[XmlElement( "import", typeof( Import ) )]
 		[XmlElement( "rule", typeof(Rule) )]
-		public List<RulesElement> Items { get { return mRules; } }
+		public List<RulesElement> Items { get { return mItems; } }
 
 		/// <summary>
 		/// Load a set of normalization rules from an XML file.
