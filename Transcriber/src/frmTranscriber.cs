@@ -758,7 +758,7 @@ Ash nazg thrakatulûk agh burzum-ishi krimpatul";
     /// </summary>
     private void LoadPlugins()
     {
-      bool added = false;
+      bool selected = false;
 
       this.lstPlugins.Items.Clear();
 
@@ -791,7 +791,7 @@ Ash nazg thrakatulûk agh burzum-ishi krimpatul";
                 {
                   this.lstPlugins.SelectedItem = plugin;
 
-                  added = true;
+                  selected = true;
                 }
               }
             }
@@ -815,7 +815,7 @@ Ash nazg thrakatulûk agh burzum-ishi krimpatul";
       // Without a saved match the first plugin is selected; with an empty list nothing is selected
       // and Transcribe does nothing. Selecting raises SelectedIndexChanged, which rebuilds the
       // context menus and stores the name as PluginName.
-      if(!added && (0 < this.lstPlugins.Items.Count))
+      if(!selected && (0 < this.lstPlugins.Items.Count))
       {
         this.lstPlugins.SelectedIndex = 0;
       }
